@@ -1,5 +1,9 @@
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.Advertisements;
+using GoogleMobileAds.Api;
+using ChartboostSDK;
+using AdColonyAds;
 
 
 
@@ -12,6 +16,10 @@ namespace AddsHandlerReference
 		}
 			
 		static private bool addFlag = true;
+		
+		static private InterstitialAd interstitial = new InterstitialAd ("win");
+		static private InterstitialAd outInterstitial = new InterstitialAd ("out");
+		static private BannerView banner = new BannerView ();
 		
 		public static void SetSplashPreferences ()
 		{
@@ -32,14 +40,17 @@ namespace AddsHandlerReference
 		}
 		public static void CacheInterstitalAdds ()
 		{
+			interstitial.Request ();
 		}
 		
 		public static void CacheOutInterstitalAdds ()
 		{
+			outInterstitial.Request ();
 		}
 		
 		public static void ShowInterstitial2nd ()
 		{
+			outInterstitial.Show ();
 		}
 		
 		public static void ScreenNeverSleep ()
@@ -49,30 +60,37 @@ namespace AddsHandlerReference
 		
 		public static void ChacheChartBoost ()
 		{
+			Chartboost.Cache ();
 		}
 		
 		public static void ShowBannerAdd ()
 		{
+			banner.Show ();
 		}
 		
 		public static void DestroyBannerAdd ()
 		{
+			banner.Destroy ();
 		}
 		
 		public static void ShowUnityAddVideo ()
 		{
+			Advertisement.Show ();
 		}
 		
 		public static void ShowInterstitial ()
 		{
+			interstitial.Show ();
 		}
 		
 		public static void ShowAddColony ()
 		{
+			AdColony.ShowVideo ();
 		}
 		
 		public static void ShowChartBoost ()
 		{
+			Chartboost.Show ();
 		}
 		
 		public static void LevelSelectionAddsSetup ()
