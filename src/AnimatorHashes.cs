@@ -20,6 +20,7 @@ public class AnimatorHashes : MonoBehaviour
     {
         _glideParameter = Animator.StringToHash("Glide");
         __forwardMotionParameter = Animator.StringToHash("ForwardMotion");
+        _sprintParamerter = Animator.StringToHash("Sprint");
         _rotationalCurve = Animator.StringToHash("RotationalCurve");
         _verticalInput = Animator.StringToHash("VerticalInput");
         _horizontalInput = Animator.StringToHash("HorizontalInput");

@@ -30,8 +30,8 @@ public class Tests
 	public void AnimatorHashesStartFillsTheSharedKeys ()
 	{
 		Host.SendStart (new AnimatorHashes ());
-		Assert.Equal (Array.ConvertAll (new[] { "Glide", "ForwardMotion", "RotationalCurve", "VerticalInput", "HorizontalInput", "Shoot" }, Animator.StringToHash),
-			new[] { AnimatorHashes._glideParameter, AnimatorHashes.__forwardMotionParameter, AnimatorHashes._rotationalCurve, AnimatorHashes._verticalInput, AnimatorHashes._horizontalInput, AnimatorHashes._shoot });
+		Assert.Equal (Array.ConvertAll (new[] { "Glide", "ForwardMotion", "Sprint", "RotationalCurve", "VerticalInput", "HorizontalInput", "Shoot" }, Animator.StringToHash),
+			new[] { AnimatorHashes._glideParameter, AnimatorHashes.__forwardMotionParameter, AnimatorHashes._sprintParamerter, AnimatorHashes._rotationalCurve, AnimatorHashes._verticalInput, AnimatorHashes._horizontalInput, AnimatorHashes._shoot });
 	}
 
 	[Fact]
